@@ -179,14 +179,14 @@ namespace TachoClient
         }
 
         /// <summary>
-        /// Returns the public address reported by ipinfo.io, not a local adapter address. Any
-        /// failure returns an empty string.
+        /// Returns the public address reported by the service at Settings.PublicIpUrl, not a local
+        /// adapter address. Any failure returns an empty string.
         /// </summary>
         public static string GetLocalIPAddress()
         {
             try
             {
-                return IPAddress.Parse(new WebClient().DownloadString("http://ipinfo.io/ip").Replace(@"\r\n", "").Replace(@"\n", "").Trim()).ToString();
+                return IPAddress.Parse(new WebClient().DownloadString(Settings.PublicIpUrl).Replace(@"\r\n", "").Replace(@"\n", "").Trim()).ToString();
             }
             catch (Exception e)
             {
