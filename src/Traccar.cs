@@ -67,7 +67,7 @@ namespace TachoClient
         {
             try
             {
-                var res = http.GetAsync($"https://api.tacho-service.example/alblambda/tacho/getcompanyname?companyid={companyid}").GetAwaiter().GetResult();
+                var res = http.GetAsync($"{Settings.TachoApiUrl}/getcompanyname?companyid={companyid}").GetAwaiter().GetResult();
                 res.EnsureSuccessStatusCode();
                 return res.Content.ReadAsStringAsync().GetAwaiter().GetResult();
             }
@@ -105,7 +105,7 @@ namespace TachoClient
             if (groupid < 0) return "-";
             try
             {
-                var res = http.GetAsync($"https://api.tacho-service.example/alblambda/tacho/getgroupname?groupid={groupid}").GetAwaiter().GetResult();
+                var res = http.GetAsync($"{Settings.TachoApiUrl}/getgroupname?groupid={groupid}").GetAwaiter().GetResult();
                 res.EnsureSuccessStatusCode();
                 return res.Content.ReadAsStringAsync().GetAwaiter().GetResult();
             }
@@ -129,7 +129,7 @@ namespace TachoClient
 
         public IEnumerable<Domain.TachoDownload> GetDownloadsList(string type, int entityid)
         {
-            var res = http.GetAsync($"https://api.tacho-service.example/alblambda/tacho/getdownloadslist?type={type}&entityid={entityid}").GetAwaiter().GetResult();
+            var res = http.GetAsync($"{Settings.TachoApiUrl}/getdownloadslist?type={type}&entityid={entityid}").GetAwaiter().GetResult();
             res.EnsureSuccessStatusCode();
             return JsonConvert.DeserializeObject<Domain.TachoDownload[]>(res.Content.ReadAsStringAsync().GetAwaiter().GetResult());
         }
@@ -140,21 +140,21 @@ namespace TachoClient
         /// </summary>
         public string Delete(int downloadid)
         {
-            var res = http.GetAsync($"https://api.tacho-service.example/alblambda/tacho/delete?downloadid={downloadid}").GetAwaiter().GetResult();
+            var res = http.GetAsync($"{Settings.TachoApiUrl}/delete?downloadid={downloadid}").GetAwaiter().GetResult();
             res.EnsureSuccessStatusCode();
             return "OK";
         }
 
         public int GetPendingDownloadsCount(int companyid)
         {
-            var res = http.GetAsync($"https://api.tacho-service.example/alblambda/tacho/getpendingdownloadscount?companyid={companyid}").GetAwaiter().GetResult();
+            var res = http.GetAsync($"{Settings.TachoApiUrl}/getpendingdownloadscount?companyid={companyid}").GetAwaiter().GetResult();
             res.EnsureSuccessStatusCode();
             return Convert.ToInt32(res.Content.ReadAsStringAsync().GetAwaiter().GetResult());
         }
 
         public IEnumerable<string> GetFilesReadyForDownload(int companyid)
         {
-            var res = http.GetAsync($"https://api.tacho-service.example/alblambda/tacho/getfilesreadyfordownload?companyid={companyid}").GetAwaiter().GetResult();
+            var res = http.GetAsync($"{Settings.TachoApiUrl}/getfilesreadyfordownload?companyid={companyid}").GetAwaiter().GetResult();
             res.EnsureSuccessStatusCode();
             return JsonConvert.DeserializeObject<string[]>(res.Content.ReadAsStringAsync().GetAwaiter().GetResult());
         }
@@ -163,7 +163,7 @@ namespace TachoClient
         {
             // The s3id is appended unencoded, so characters such as & or ? in it would alter the
             // query.
-            var res = http.GetAsync("https://api.tacho-service.example/alblambda/tacho/setdownloadreceived?s3id=" + s3id).GetAwaiter().GetResult();
+            var res = http.GetAsync($"{Settings.TachoApiUrl}/setdownloadreceived?s3id=" + s3id).GetAwaiter().GetResult();
             res.EnsureSuccessStatusCode();
             return "OK";
         }
@@ -171,7 +171,7 @@ namespace TachoClient
         public string RequestDownload(string type, int entityid, int companyid, DateTime startdate, DateTime enddate, bool fileOverview, bool fileActivities, bool fileEventsandFaults, bool fileDetailedSpeed, bool fileTechnicalData, bool fileCardDownload)
         {
             // Dates go as yyyy-MM-dd only, so the time of day chosen in the UI is dropped.
-            var res = http.GetAsync($"https://api.tacho-service.example/alblambda/tacho/requestdownload?type={type}&entityid={entityid}&companyid={companyid}&startdate={startdate:yyyy-MM-dd}&enddate={enddate:yyyy-MM-dd}&fileOverview={fileOverview}&fileActivities={fileActivities}&fileEventsandFaults={fileEventsandFaults}&fileDetailedSpeed={fileDetailedSpeed}&fileTechnicalData={fileTechnicalData}&fileCardDownload={fileCardDownload}").GetAwaiter().GetResult();
+            var res = http.GetAsync($"{Settings.TachoApiUrl}/requestdownload?type={type}&entityid={entityid}&companyid={companyid}&startdate={startdate:yyyy-MM-dd}&enddate={enddate:yyyy-MM-dd}&fileOverview={fileOverview}&fileActivities={fileActivities}&fileEventsandFaults={fileEventsandFaults}&fileDetailedSpeed={fileDetailedSpeed}&fileTechnicalData={fileTechnicalData}&fileCardDownload={fileCardDownload}").GetAwaiter().GetResult();
             res.EnsureSuccessStatusCode();
             return "OK";
         }
