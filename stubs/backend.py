@@ -8,7 +8,7 @@ Python standard library only, bound to 127.0.0.1 on the ports of src/App.config.
 in memory, loaded from backend.json at start; every answer is computed from that state and the
 request. Run: python3 stubs/backend.py
 """
-import datetime, hashlib, io, json, os, secrets, socket, socketserver, threading, time, zipfile
+import datetime, io, json, os, secrets, socketserver, threading, time, zipfile
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlparse
@@ -74,7 +74,7 @@ def request_download(q):
          "conclusiondate": None, "tries": 0}
     for name in FILE_FLAGS:
         d[name] = flag[q[name].lower()]
-    flag[q["fileCardDownload"].lower()]
+    flag[q["fileCardDownload"].lower()]  # checked, not kept: a driver request is always a card download
     state["downloads"].append(d)
     return "OK"
 
