@@ -7,7 +7,8 @@ namespace TachoClient
 {
     /// <summary>
     /// Client of the Traccar REST API at Settings.TraccarUrl, with the calls that Traccar.cs makes.
-    /// The server's session is a cookie, kept by the HttpClient's handler between calls.
+    /// The server's session is a cookie, kept by the HttpClient's handler between calls. Each await
+    /// leaves the caller's context, because Traccar.cs blocks on these tasks from the UI thread.
     /// </summary>
     public class Client
     {
@@ -18,7 +19,6 @@ namespace TachoClient
             this.http = http;
         }
 
-        // Each await leaves the caller's context: Traccar.cs blocks on these tasks from the UI thread.
         /// <summary>Opens a session (POST /session) and returns its user.</summary>
         public async Task<User> Session2Async(Body body)
         {
@@ -57,9 +57,6 @@ namespace TachoClient
 
     public class User
     {
-        public int Id { get; set; }
-        public string Name { get; set; }
-        public string Email { get; set; }
         public object Attributes { get; set; }
     }
 
