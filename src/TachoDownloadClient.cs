@@ -239,11 +239,17 @@ namespace TachoClient
                 }
 
                 ICardReader rdr = Context.ConnectReader(readers[0], SCardShareMode.Shared, SCardProtocol.T1);
-                rdr.GetAttrib(SCardAttribute.ATRString);
-                txB_CardReader.Text = readers[0];
-                // Leave keeps the card powered so a following trydownload can connect again
-                // without a reset.
-                rdr.Disconnect(SCardReaderDisposition.Leave);
+                try
+                {
+                    rdr.GetAttrib(SCardAttribute.ATRString);
+                    txB_CardReader.Text = readers[0];
+                }
+                finally
+                {
+                    // Leave keeps the card powered so a following trydownload can connect again
+                    // without a reset; the handle is released also when the ATR read fails.
+                    rdr.Disconnect(SCardReaderDisposition.Leave);
+                }
                 cardavailable = true;
             }
             catch (Exception ex)
@@ -366,7 +372,7 @@ namespace TachoClient
         /// </summary>
         public static void trydownload(int companyid)
         {
-            TcpClient client = new TcpClient();
+            TcpClient client = null;
             ICardReader rdr = null;
             try
             {
@@ -588,7 +594,7 @@ namespace TachoClient
                 try
                 {
                     setDownloadInProgress(false);
-                    if (client.Connected) client.Close();
+                    if (client != null) client.Close();
                     if (rdr != null) rdr.Disconnect(SCardReaderDisposition.Reset);
                     log.Info("Final END");
                 }
