@@ -60,8 +60,8 @@ namespace TachoClient
             this.GridView.RowHeadersWidth = 4;
             this.GridView.Size = new System.Drawing.Size(632, 279);
             this.GridView.TabIndex = 5;
-            this.GridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
-            this.GridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
+            this.GridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridView_CellContentClick);
+            this.GridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.GridView_CellFormatting);
             // 
             // DownloadRequestButton
             // 

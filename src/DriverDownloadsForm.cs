@@ -64,7 +64,7 @@ namespace TachoClient
         /// so the later Equals checks fail and a cell is never mapped twice. A code not listed is
         /// shown as it is.
         /// </summary>
-        private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void GridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             switch (e.ColumnIndex)
             {
@@ -132,7 +132,7 @@ namespace TachoClient
             new DriverManualDownloadForm(this, element, did);
         }
 
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void GridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // A row index of -1 is the header row; it is ignored.
             if (e.ColumnIndex == 7 &&

@@ -111,7 +111,7 @@ namespace TachoClient
             this.DownloadFolder_btn.TabIndex = 8;
             this.DownloadFolder_btn.Text = "Alterar pasta de Download";
             this.DownloadFolder_btn.UseVisualStyleBackColor = true;
-            this.DownloadFolder_btn.Click += new System.EventHandler(this.button1_Click);
+            this.DownloadFolder_btn.Click += new System.EventHandler(this.DownloadFolder_btn_Click);
             this.DownloadFolder_btn.MouseHover += new System.EventHandler(this.DownloadFolder_btn_MouseHover);
             // 
             // txB_PendingCount
@@ -320,7 +320,7 @@ namespace TachoClient
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Tachograph Remote Download";
             this.Load += new System.EventHandler(this.MainForm_Load);
-            this.Disposed += new System.EventHandler(this.MainForm_Closing);
+            this.Disposed += new System.EventHandler(this.MainForm_Disposed);
             ((System.ComponentModel.ISupportInitialize)(this.StatusIcon)).EndInit();
             this.TabControl.ResumeLayout(false);
             this.VehicleTab.ResumeLayout(false);

@@ -53,7 +53,7 @@ namespace TachoClient
             InitializeComponent();
         }
 
-        private void MainForm_Closing(object sender, EventArgs e)
+        private void MainForm_Disposed(object sender, EventArgs e)
         {
             TachoDownloadClient.setHasLogin(false);
         }
@@ -182,7 +182,7 @@ namespace TachoClient
         /// Returns the public address reported by the service at Settings.PublicIpUrl, not a local
         /// adapter address. Any failure returns an empty string.
         /// </summary>
-        public static string GetLocalIPAddress()
+        public static string GetPublicIPAddress()
         {
             try
             {
@@ -197,11 +197,11 @@ namespace TachoClient
 
         public void trydownload()
         {
-            // MainForm_Closing is wired to Disposed and clears the login flag, so this loop ends
+            // MainForm_Disposed clears the login flag when the form is disposed, so this loop ends
             // after its current sleep.
             while (!this.IsDisposed && TachoDownloadClient.getHasLogin())
             {
-                log.Info("IP= " + GetLocalIPAddress() + " CompanyID=" + TachoDownloadClient.getCompanyID().ToString() + ",CardAvailable=" + TachoDownloadClient.getCardAvailable().ToString() + ",DownloadInProgress=" + TachoDownloadClient.getDownloadInProgress().ToString());
+                log.Info("IP= " + GetPublicIPAddress() + " CompanyID=" + TachoDownloadClient.getCompanyID().ToString() + ",CardAvailable=" + TachoDownloadClient.getCardAvailable().ToString() + ",DownloadInProgress=" + TachoDownloadClient.getDownloadInProgress().ToString());
                 // A company ID of -1 means there is no company, so no download is tried.
                 if (!(TachoDownloadClient.getCompanyID() == -1) && TachoDownloadClient.getCardAvailable())
                 {
@@ -237,7 +237,7 @@ namespace TachoClient
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void DownloadFolder_btn_Click(object sender, EventArgs e)
         {
             TachoDownloadClient.ChooseFolder();
         }
