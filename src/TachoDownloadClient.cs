@@ -137,9 +137,8 @@ namespace TachoClient
 
         public static void getData(MainForm mainf)
         {
-            Control companyidtb = (Control)mainf.Controls["txB_CompanyID"];
-            string companytext = Program.langActive["Company"] + ": " + getCompanyName();
-            companyidtb.Text = companytext;
+            Control companyidtb = mainf.Controls["txB_CompanyID"];
+            companyidtb.Text = Program.langActive["Company"] + ": " + getCompanyName();
         }
 
         /// <summary>
@@ -148,16 +147,15 @@ namespace TachoClient
         /// </summary>
         public static void getPending(MainForm mainf)
         {
-            Control pending = (Control)mainf.Controls["txB_PendingCount"];
+            Control pending = mainf.Controls["txB_PendingCount"];
             int pendingint = getCountPending(getCompanyID());
             if (pendingint == 0)
             {
-                pending.Text = Program.langActive["NoPendingDownloads"]; ;
+                pending.Text = Program.langActive["NoPendingDownloads"];
             }
             if (pendingint >= 1)
             {
-                string pendingcolumn = pendingint.ToString() + " " + Program.langActive["PendingDownloads"];
-                pending.Text = pendingcolumn;
+                pending.Text = pendingint.ToString() + " " + Program.langActive["PendingDownloads"];
             }
         }
 
@@ -227,7 +225,7 @@ namespace TachoClient
         /// </summary>
         public static void getCardData(MainForm mainf)
         {
-            Control txB_CardReader = (Control)mainf.Controls["txB_CardReader"];
+            Control txB_CardReader = mainf.Controls["txB_CardReader"];
             try
             {
                 readers = Context.GetReaders();
@@ -633,37 +631,37 @@ namespace TachoClient
         private static byte[] msgCorrection(byte[] truncatedmsg)
         {
             //4 Condições: 0088, 0CB0, 0CD6
-            if (truncatedmsg[0] == (byte)0 && truncatedmsg[1] == (byte)136)
+            if (truncatedmsg[0] == 0 && truncatedmsg[1] == 136)
             {
                 if (truncatedmsg[4] + 6 != truncatedmsg.Length)
                 {
                     byte[] msgniceattempt = new byte[truncatedmsg.Length + 1];
                     Array.Copy(truncatedmsg, 0, msgniceattempt, 0, truncatedmsg.Length);
-                    msgniceattempt[msgniceattempt.Length - 1] = (byte)128;
+                    msgniceattempt[msgniceattempt.Length - 1] = 128;
 
                     log.Info("msgCorrection: 0088 found. Adding 0x80. new msg = " + BitConverter.ToString(msgniceattempt));
                     return msgniceattempt;
                 }
             }
-            else if (truncatedmsg[0] == (byte)12 && truncatedmsg[1] == (byte)176)
+            else if (truncatedmsg[0] == 12 && truncatedmsg[1] == 176)
             {
                 if (truncatedmsg[4] + 6 != truncatedmsg.Length)
                 {
                     byte[] msgniceattempt = new byte[truncatedmsg.Length + 1];
                     Array.Copy(truncatedmsg, 0, msgniceattempt, 0, truncatedmsg.Length);
-                    msgniceattempt[msgniceattempt.Length - 1] = (byte)0;
+                    msgniceattempt[msgniceattempt.Length - 1] = 0;
 
                     log.Info("msgCorrection: 0CB0 found. Adding 0x00. new msg = " + BitConverter.ToString(msgniceattempt));
                     return msgniceattempt;
                 }
             }
-            else if (truncatedmsg[0] == (byte)12 && truncatedmsg[1] == (byte)214)
+            else if (truncatedmsg[0] == 12 && truncatedmsg[1] == 214)
             {
                 if (truncatedmsg[4] + 6 != truncatedmsg.Length)
                 {
                     byte[] msgniceattempt = new byte[truncatedmsg.Length + 1];
                     Array.Copy(truncatedmsg, 0, msgniceattempt, 0, truncatedmsg.Length);
-                    msgniceattempt[msgniceattempt.Length - 1] = (byte)0;
+                    msgniceattempt[msgniceattempt.Length - 1] = 0;
 
                     log.Info("msgCorrection: 0CD6 found. Adding 0x00. new msg = " + BitConverter.ToString(msgniceattempt));
                     return msgniceattempt;
