@@ -175,18 +175,14 @@ namespace TachoClient
             parentForm = parentForm_;
             element = element_;
             InitializeComponent();
-            DateTime now = new DateTime();
-            DateTime yesterday = new DateTime();
-            now = DateTime.UtcNow;
-            yesterday = DateTime.UtcNow;
-            now = now.AddDays(-91);
-            yesterday = yesterday.AddDays(-1);
+            DateTime start = DateTime.UtcNow.AddDays(-91);
+            DateTime yesterday = DateTime.UtcNow.AddDays(-1);
             // Lang
             this.Text = Program.langActive["ManualDownload"];
             this.DownloadButton.Text = Program.langActive["DownloadRequest"];
             this.StartDateLabel.Text = Program.langActive["StartDate"];
             StartDateTimePicker.Format = DateTimePickerFormat.Custom;
-            StartDateTimePicker.Value = now;
+            StartDateTimePicker.Value = start;
             // Only the date is displayed, but the values still carry the current UTC time of day,
             // and they are posted that way.
             StartDateTimePicker.CustomFormat = System.Windows.Forms.Application.CurrentCulture.DateTimeFormat.ShortDatePattern;
